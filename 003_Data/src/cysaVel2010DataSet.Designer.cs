@@ -775,7 +775,7 @@ namespace Data {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public ComponentForClientRow MachinesOnSitesRow {
+            public ComponentForClientRow ComponentForClientRow {
                 get {
                     return ((ComponentForClientRow)(this.GetParentRow(this.Table.ParentRelations["FK_Sites_Clients1"])));
                 }

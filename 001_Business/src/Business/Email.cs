@@ -15,7 +15,7 @@ namespace Business
 {
 public class Email
 {
-    private CreateConn objcon = new CreateConn();
+    private DataAccess.CreateConnection objcon = new DataAccess.CreateConnection();
 
 	public Email()
 	{
@@ -85,7 +85,7 @@ public class Email
         {
             string str = "SELECT user_id, name FROM Users WHERE email = '" + (email ?? string.Empty).Replace("'", "''") + "'";
             DataTable dt = new DataTable();
-            dt = objcon.SQLConnDataTable(str);
+            dt = objcon.CreateDataTable(str);
             uid = dt.Rows[0]["user_id"].ToString();
             name = dt.Rows[0]["name"].ToString();
         }

@@ -16,7 +16,7 @@ namespace Business
             /* resize image according to the preset width and height */
             var ratio = image.Height * maxWidth / image.Width;
             var newWidth = maxWidth;
-            if (image.Height > maxHeight)
+            if (ratio > maxHeight)
             {
                 newWidth = image.Width * maxHeight / image.Height;
                 ratio = maxHeight;

@@ -97,8 +97,8 @@ namespace Business
                 string sampleDate = sampleInfo[9];
 
                 string cmd = "SELECT o.Component_id,o.id, c.Value FROM OilReports o join ComponentTechnicalData c on o.Component_id=c.Component_id WHERE (o.tested_date=convert(datetime,'"+ SqlQuote(sampleDate)+ "',103)) and (c.Value='" + SqlQuote(uin) + "' or c.Value='" + SqlQuote(sampleID) + "') and (c.Attribute='uin' OR c.Attribute='UIN')";
-                CreateConn conn = new CreateConn();
-                DataTable dt = conn.SQLConnDataTable(cmd);
+                CreateConnection conn = new CreateConnection();
+                DataTable dt = conn.CreateDataTable(cmd);
                 if(dt!= null && dt.Rows.Count>0 )
                 {
                     try
@@ -113,12 +113,12 @@ namespace Business
                                 if(Double.TryParse(oldUIN.Trim(), out UINtemp))
                                 {
                                     string UINupcmd = "Update ComponentTechnicalData set Value='" + SqlQuote(uin) + "' WHERE (Attribute='UIN' or Attribute='uin') and Component_id IN (SELECT Component_id FROM OilReports WHERE id='" + refreshID + "')";
-                                    CreateConn UINup = new CreateConn();
-                                    UINup.SQLConnDataTable(UINupcmd);
+                                    CreateConnection UINup = new CreateConnection();
+                                    UINup.CreateDataTable(UINupcmd);
                                 }
                                 string upcmd = "Update OilReports set sample_id='"+SqlQuote(sampleID)+"', reportlink='" + SqlQuote(reportlink)+"',status='"+SqlQuote(status)+"' WHERE id='"+refreshID+"'";
-                                CreateConn up = new CreateConn();
-                                up.SQLConnDataTable(upcmd);
+                                CreateConnection up = new CreateConnection();
+                                up.CreateDataTable(upcmd);
                             }
                         }
                     }

@@ -80,9 +80,9 @@ namespace Business
 
                             //update the password in database
                             string updatecommand = "update Users set password='" + newpswstr + "'where username='" + SqlQuote(username) + "'";
-                            CreateConn cnn2 = new CreateConn();
+                            CreateConnection cnn2 = new CreateConnection();
                             //Write the command into SQL.
-                            cnn2.SQLConnDataTable(updatecommand);
+                            cnn2.CreateDataTable(updatecommand);
                             returnvalue = true;
                         }
                     }
