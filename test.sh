@@ -1,9 +1,14 @@
 #!/usr/bin/env bash
-# Builds the solution and runs every test under Mono; prints "N passed, N failed".
+# Builds the solution, starts the stand-ins and runs every test under Mono; prints "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Monitoring.slnx -nologo -v q
 export MONO_IOMAP=all
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null' EXIT
+# the SQL Server stand-in on the port that tests/App.config names
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 db/schema.sql > /tmp/sqlserver.log 2>&1 & pids+=($!)
+for i in $(seq 50); do grep -q listening /tmp/sqlserver.log && break; sleep 0.2; done
 set +e
 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll "$@" | tee /tmp/xunit.out
 status=${PIPESTATUS[0]}

@@ -7,6 +7,13 @@ using Xunit;
 
 public class EncryptionTests
 {
+    // Outside a web host, Mono reads the encoder from the web configuration, which then takes the
+    // place of the test's own config file; a plain encoder keeps the test's connection string.
+    public EncryptionTests()
+    {
+        System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+    }
+
     [Fact]
     public void PasswordAndUrlTokensRoundTrip()
     {

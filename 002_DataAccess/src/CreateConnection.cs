@@ -49,9 +49,7 @@ namespace  DataAccess
 
                 sqlCon.Open();
                 //==========Get Data============
-                i = 1;
-                // Starts at index 1, so queries[0] is never run; a list of zero or one query
-                // returns an empty DataSet.
+                i = 0;
                 for (; i < queries.Count; i++)
                 {
 
@@ -190,14 +188,10 @@ namespace  DataAccess
                     sqlCn.Close();
                 // === Open ==== 	
                 sqlCn.Open();
-                // The returned command's connection has already been disposed below, so the caller
-                // must set a connection and open it before executing.
+                // The command comes back on its open connection; the caller closes it.
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.CommandText = storedProcedure;
                 cmd.Connection = sqlCn;
-                // === Close ====
-                sqlCn.Dispose();
-                sqlCn.Close();
             }
             catch (SqlException sqlEx)
             {
