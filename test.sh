@@ -9,6 +9,7 @@ trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 # the SQL Server stand-in on the port that tests/App.config names
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 db/schema.sql > /tmp/sqlserver.log 2>&1 & pids+=($!)
 for i in $(seq 50); do grep -q listening /tmp/sqlserver.log && break; sleep 0.2; done
+grep -q listening /tmp/sqlserver.log || { cat /tmp/sqlserver.log; exit 1; }
 set +e
 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll "$@" | tee /tmp/xunit.out
 status=${PIPESTATUS[0]}
