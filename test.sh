@@ -10,6 +10,11 @@ trap 'kill "${pids[@]}" 2>/dev/null' EXIT
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 db/schema.sql > /tmp/sqlserver.log 2>&1 & pids+=($!)
 for i in $(seq 50); do grep -q listening /tmp/sqlserver.log && break; sleep 0.2; done
 grep -q listening /tmp/sqlserver.log || { cat /tmp/sqlserver.log; exit 1; }
+# an SMTP server on the port that tests/App.config names, delivering to a maildir
+export SMTP_MAILBOX=$(mktemp -d)/mailbox
+# (the portal's HTML lines are longer than aiosmtpd's default limit)
+/usr/bin/python3 -c 'import sys, aiosmtpd.smtp, aiosmtpd.main; aiosmtpd.smtp.SMTP.line_length_limit = 1 << 20; sys.exit(aiosmtpd.main.main())' -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$SMTP_MAILBOX" & pids+=($!)
+for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null && break; sleep 0.2; done
 set +e
 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll "$@" | tee /tmp/xunit.out
 status=${PIPESTATUS[0]}

@@ -28,6 +28,29 @@ static class Db
         }
     }
 
+    // a row whose first column is its id: the id comes first in columns and is made here.
+    public static int Add(string table, string columns, params object[] values)
+    {
+        int id = NextId();
+        object[] all = new object[values.Length + 1];
+        all[0] = id;
+        values.CopyTo(all, 1);
+        string names = "@p0";
+        for (int i = 1; i < all.Length; i++)
+            names += ", @p" + i;
+        Query("INSERT INTO " + table + " (" + columns + ") VALUES (" + names + ")", all);
+        return id;
+    }
+
+    public static DataTable Ids(string column, params int[] ids)
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add(column);
+        foreach (int id in ids)
+            table.Rows.Add(id);
+        return table;
+    }
+
     public static int Client(string name)
     {
         int id = NextId();

@@ -29,7 +29,6 @@ public class Email
         try
         {
             SmtpClient Smtp = new SmtpClient();
-            Smtp.Host = "webmail.monitorportal.example";
             System.Net.Mail.MailMessage Mail = new System.Net.Mail.MailMessage();
 
             Mail.Sender = new MailAddress("do_not_reply@monitorportal.example");
