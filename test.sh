@@ -6,10 +6,13 @@ dotnet build Monitoring.slnx -nologo -v q
 export MONO_IOMAP=all
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT
-# the SQL Server stand-in on the port that tests/App.config names
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 db/schema.sql > /tmp/sqlserver.log 2>&1 & pids+=($!)
-for i in $(seq 50); do grep -q listening /tmp/sqlserver.log && break; sleep 0.2; done
-grep -q listening /tmp/sqlserver.log || { cat /tmp/sqlserver.log; exit 1; }
+# the site with its hosts and stand-ins (the SQL Server stand-in on the port tests/App.config names)
+rm -rf web/Mails
+export RUN_DIR=$(mktemp -d) POP3_MAILDIR
+POP3_MAILDIR=$RUN_DIR/mail/alerts/Maildir
+./start.sh > /tmp/site.log 2>&1 & pids+=($!)
+for i in $(seq 150); do grep -q "^Site:" /tmp/site.log && break; sleep 0.2; done
+grep -q "^Site:" /tmp/site.log || { cat /tmp/site.log; exit 1; }
 # an SMTP server on the port that tests/App.config names, delivering to a maildir
 export SMTP_MAILBOX=$(mktemp -d)/mailbox
 # (the portal's HTML lines are longer than aiosmtpd's default limit)

@@ -171,12 +171,12 @@ namespace Business
                     {
                         Directory.CreateDirectory(dirTemp);
                     }
-                    int port = int.Parse("110");
+                    int port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["Pop3Port"]);
 
-                    string hostname = "mail.oilreports.example";
+                    string hostname = System.Configuration.ConfigurationManager.AppSettings["Pop3Host"];
                     client.Connect(hostname, port, false);
-                    string username = "alerts@oilreports.example";
-                    string password = "<password>";
+                    string username = System.Configuration.ConfigurationManager.AppSettings["Pop3User"];
+                    string password = System.Configuration.ConfigurationManager.AppSettings["Pop3Password"];
 
                     client.Authenticate(username, password, AuthenticationMethod.Auto);
                     List<Message> allMessages = FetchAllMessages(hostname, port, false, username, password); ;
