@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build Monitoring.slnx -nologo -v q
 export MONO_IOMAP=all
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null' EXIT
+trap 'kill "${pids[@]}" 2>/dev/null; wait' EXIT
 # the site with its hosts and stand-ins (the SQL Server stand-in on the port tests/App.config names)
 rm -rf web/Mails
 export RUN_DIR=$(mktemp -d) POP3_MAILDIR

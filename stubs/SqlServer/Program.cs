@@ -188,7 +188,7 @@ static class Program
                         using (SqliteDataReader reader = command.ExecuteReader())
                         {
                             if (reader.FieldCount > 0)
-                                reply.Done(done, status, reply.Rows(reader));
+                                reply.Done(done, status, reply.Rows(reader), true);
                             else
                                 reply.Done(done, status, Math.Max(reader.RecordsAffected, 0));
                         }

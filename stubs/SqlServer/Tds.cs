@@ -76,11 +76,13 @@ class Tds
         w.Write(oldValue);
     }
 
-    public void Done(byte token, byte status, long count)
+    // the command is SELECT (0xC1) after a result set, else UPDATE (0xC5): SqlClient counts rows
+    // affected only for the latter.
+    public void Done(byte token, byte status, long count, bool select = false)
     {
         w.Write(token);
         w.Write((ushort)status);
-        w.Write((ushort)0xC1);
+        w.Write((ushort)(select ? 0xC1 : 0xC5));
         w.Write(count);
     }
 
