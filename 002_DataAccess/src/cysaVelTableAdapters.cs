@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data.SqlClient;
 
 namespace DataAccess.cysaVelTableAdapters
@@ -13,14 +12,10 @@ namespace DataAccess.cysaVelTableAdapters
             return dataTable;
         }
 
+        // the rows come through CreateConnection, which reads the same ConnectionString setting.
         internal static void Fill(System.Data.DataTable dataTable, string query, SqlParameter parameter)
         {
-            using (SqlConnection connection = new SqlConnection(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString))
-            using (SqlCommand command = new SqlCommand(query, connection))
-            {
-                command.Parameters.Add(parameter);
-                new SqlDataAdapter(command).Fill(dataTable);
-            }
+            dataTable.Merge(new CreateConnection().CreateDataTable(query, parameter));
         }
     }
 
