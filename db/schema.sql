@@ -92,7 +92,8 @@ CREATE TABLE ComponentStatus (
 CREATE TABLE MachineMatrix (
     machine_id int NOT NULL REFERENCES Machines (machine_id),
     date_recorded datetime NOT NULL,
-    matrix_no nvarchar(50) NULL
+    matrix_no nvarchar(50) NULL,
+    PRIMARY KEY (machine_id, date_recorded)
 );
 CREATE TABLE OilReports (
     id int IDENTITY(1,1) PRIMARY KEY,

@@ -214,10 +214,10 @@ public class TrendReportTests : ServiceTestBase
         trend.updateMatrixInDateperiod(Points("20/11/26", "", "05/12/26", ""), Points("21/11/26", "M3"), machine);
         Assert.Equal(new[] { "21/11/26=M3" }, Matrix(machine));
 
-        trend.updateMatrix(Points("21/11/26", "M4"), machine);
-        Assert.All(Matrix(machine), m => Assert.Equal("21/11/26=M4", m));
+        trend.updateMatrix(Points("21/11/26", "M4", "22/11/26", "M5"), machine);
+        Assert.Equal(new[] { "22/11/26=M5", "21/11/26=M4" }, Matrix(machine));
 
-        trend.deleteMatrix(Points("21/11/26", ""), machine);
+        trend.deleteMatrix(Points("21/11/26", "", "22/11/26", ""), machine);
         Assert.Empty(Matrix(machine));
     }
 }

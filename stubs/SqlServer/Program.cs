@@ -166,8 +166,9 @@ static class Program
         }
     }
 
-    // Runs each statement of a batch; the first failing one ends it with an error, the ones
-    // before it stay applied.
+    // Runs each statement of a batch. Like SQL Server, a statement that fails on a constraint
+    // sends its error and the batch goes on; any other failure ends it with an error, the
+    // statements before it stay applied.
     static void Run(Tds reply, string sql, Dictionary<string, object> parameters, bool rpc)
     {
         byte done = rpc ? (byte)0xFF : (byte)0xFD;
@@ -193,6 +194,11 @@ static class Program
                                 reply.Done(done, status, Math.Max(reader.RecordsAffected, 0));
                         }
                     }
+                }
+                catch (SqliteException e) when (e.SqliteErrorCode == 19)
+                {
+                    reply.Error(e.Message, 50000);
+                    reply.Done(done, (byte)((status & 0x01) | 0x02), 0);
                 }
                 catch (Exception e)
                 {
