@@ -102,9 +102,11 @@ public class CreateConnectionTests
     }
 
     [Fact]
-    public void FailuresGiveNullAndProceduresComeBackOpen()
+    public void FailuresAreReportedAndProceduresComeBackOpen()
     {
         CreateConnection connection = new CreateConnection();
+        int a = Db.Client("dal-twice");
+        Assert.Throws<SqlException>(() => connection.RunCommand("INSERT INTO Clients (client_id, clientName) VALUES (" + a + ", 'again')"));
         Assert.Null(connection.CreateDataTable("SELECT nothing FROM NoSuchTable"));
         Assert.Null(connection.CreateDataTable("SELECT nothing FROM NoSuchTable WHERE x = @x", new SqlParameter("@x", 1)));
         Assert.Null(connection.CreateDataSet(new ArrayList { "SELECT 1", "SELECT nothing FROM NoSuchTable" }));

@@ -89,8 +89,8 @@ public class OilReportServiceTests : ServiceTestBase
     public void ReportsAreFoundByMachinesSitesStatusAndDate()
     {
         int[] plant = Plant("oil");
-        Report(plant[3], "S1", "2026-11-20 00:00:00", "4");
-        Report(plant[3], "S2", "2026-11-20 00:00:00", "1");
+        Report(plant[3], "S1", "2026-11-20 00:00:00", "Critical");
+        Report(plant[3], "S2", "2026-11-20 00:00:00", "Normal");
         Report(plant[3], "S3", "2026-11-21 00:00:00", "Critical");
         Report(plant[3], "S4", "2026-11-21 00:00:00", "Normal");
         OilReportService oil = new OilReportService();
@@ -101,7 +101,8 @@ public class OilReportServiceTests : ServiceTestBase
         DataTable bySite = oil.getComponentsBySitesAndStatusByDate(Db.Ids("site_id", plant[1]), Db.Ids("status_id", 4), "21/11/26");
         Assert.Equal("S3.pdf", bySite.Rows.Cast<DataRow>().Single()["reportlink"]);
         Assert.Equal("oil machine", bySite.Rows[0]["machineName"]);
-        Assert.Empty(oil.getComponentsBySitesAndStatusByDate(Db.Ids("site_id", plant[1]), Db.Ids("status_id", 4), "20/11/26").Rows);
+        Assert.Empty(oil.getComponentsBySitesAndStatusByDate(Db.Ids("site_id", plant[1]), Db.Ids("status_id", 4), "22/11/26").Rows);
+        Assert.Empty(oil.getComponentsBySitesAndStatusByDate(Db.Ids("site_id"), Db.Ids("status_id", 4), "21/11/26").Rows);
 
         Assert.Equal(4, oil.getOilReportByComponentId(plant[3].ToString()).Rows.Count);
         Assert.Equal("21/11/26", oil.getLatestdate(plant[0]).Rows[0]["Expr1"]);
@@ -157,6 +158,7 @@ public class ReportServicesTests : ServiceTestBase
             Assert.Equal("cond second machine", set.Tables[1].Rows.Cast<DataRow>().Single()["machineName"]);
         }
         Assert.Equal(new[] { plant[2], machine2 }, reports.getMachineOfSites(sites).Rows.Cast<DataRow>().Select(r => (int)r["machine_id"]).OrderBy(i => i));
+        Assert.Empty(reports.getMachineOfSites(Db.Ids("site_id")).Rows);
     }
 
     [Fact]
@@ -183,6 +185,12 @@ public class ReportServicesTests : ServiceTestBase
         }
         Assert.Empty(reports.getComponentsByMachinesAndStatusByDate(machines, Db.Ids("status_id", 4), "20/11/26").Rows);
         Assert.Empty(reports.getComponentsByMachinesAndStatusByDateyear(machines, Db.Ids("status_id", 3), "19/11/2026").Rows);
+        // nothing selected
+        Assert.Empty(reports.getComponentsByMachinesAndStatusByDate(Db.Ids("machine_id"), Db.Ids("status_id", 3), "20/11/26").Rows);
+        Assert.Empty(reports.getComponentsByMachinesAndStatusByDate(machines, Db.Ids("status_id"), "20/11/26").Rows);
+        // a server culture that writes month/day
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        Assert.Single(reports.getComponentsByMachinesAndStatusByDate(machines, Db.Ids("status_id", 3), new DateTime(2026, 11, 20)).Rows);
     }
 }
 

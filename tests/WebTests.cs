@@ -27,26 +27,41 @@ public class WebTests : ServiceTestBase
         message.Date = date;
         message.Subject = subject;
         MimeKit.BodyBuilder body = new MimeKit.BodyBuilder();
-        body.HtmlBody = "<p>Compartment UIN: " + uin + "<br/>Date sampled: " + sampled + "<br/>Severity: see subject</p>";
+        body.HtmlBody = "<p>" + (uin == null ? "" : "Compartment UIN: " + uin + "<br/>") + "Date sampled: " + sampled + "<br/>Severity: see subject</p>";
         body.Attachments.Add(pdf, new byte[] { 0x25, 0x50, 0x44, 0x46 }, new MimeKit.ContentType("application", "pdf"));
         message.Body = body.ToMessageBody();
         message.WriteTo(Path.Combine(Environment.GetEnvironmentVariable("POP3_MAILDIR"), "new", Guid.NewGuid().ToString("N")));
     }
 
+    static void Import()
+    {
+        using (WebClient client = new WebClient())
+            client.DownloadString(Site + "OilReport.aspx");
+    }
+
     [Fact]
     public void AlertMailUpdatesTheOilReportOfItsComponent()
     {
+        // ten mails already imported: the mailbox keeps them
+        for (int i = 0; i < 10; i++)
+            Deliver(new DateTimeOffset(2026, 11, 1, 9, i, 0, TimeSpan.Zero), "[ALERT] [Lab] [Acme] [North] [Fan] [F-" + i + "] [Checked]", "0", "01/11/2026", "old.pdf");
+        Import();
         int[] plant = Plant("alert");
         Db.Add("ComponentTechnicalData", "componenttech_id, Component_id, Attribute, Value", plant[3], "UIN", "4711");
         int report = Report(plant[3], "", "2026-11-20 00:00:00", "");
         int other = Db.Add("Components", "component_id, componentName, machine_id", "alert pump", plant[2]);
         Db.Add("ComponentTechnicalData", "componenttech_id, Component_id, Attribute, Value", other, "UIN", "5555");
         int untouched = Report(other, "OLD", "2026-11-20 00:00:00", "Normal");
-        Deliver(new DateTimeOffset(2026, 11, 21, 9, 0, 0, TimeSpan.FromHours(10)), "[ALERT] [Lab] [Acme] [North] [Pump 7] [S-4711] [Requires attention]", "4711", "20/11/2026", "report4711.pdf");
-        Deliver(new DateTimeOffset(2026, 11, 21, 9, 0, 1, TimeSpan.FromHours(10)), "[ALERT] [Lab] [Acme] [North] [Pump 8] [S-0000] [Critical]", "9999", "20/11/2026", "nobody.pdf");
+        // a component known by its sample id, whose mail gives no UIN
+        int third = Db.Add("Components", "component_id, componentName, machine_id", "alert fan", plant[2]);
+        Db.Add("ComponentTechnicalData", "componenttech_id, Component_id, Attribute, Value", third, "UIN", "6000");
+        int bySample = Report(third, "", "2026-11-20 00:00:00", "");
+        DateTimeOffset sent = new DateTimeOffset(2026, 11, 21, 9, 0, 0, TimeSpan.FromHours(10));
+        Deliver(sent, "[ALERT] [Lab] [Acme] [North] [Pump 7] [S-4711] [Requires attention]", "4711", "20/11/2026", "report4711.pdf");
+        Deliver(sent.AddSeconds(1), "[ALERT] [Lab] [Acme] [North] [Pump 8] [S-0000] [Critical]", "9999", "20/11/2026", "nobody.pdf");
+        Deliver(sent, "[ALERT] [Lab] [Acme] [North] [Fan 2] [6000] [Checked]", null, "20/11/2026", "report6000.pdf");
 
-        using (WebClient client = new WebClient())
-            client.DownloadString(Site + "OilReport.aspx");
+        Import();
 
         DataRow row = Db.Query("SELECT sample_id, status, reportlink FROM OilReports WHERE id = @p0", report).Rows[0];
         Assert.Equal("S-4711", row["sample_id"]);
@@ -56,6 +71,8 @@ public class WebTests : ServiceTestBase
         row = Db.Query("SELECT sample_id, status, reportlink FROM OilReports WHERE id = @p0", untouched).Rows[0];
         Assert.Equal("OLD|Normal|OLD.pdf", row["sample_id"] + "|" + row["status"] + "|" + row["reportlink"]);
         Assert.Equal(3, new Business.OilReportService().GetOilStatusByMachineID(plant[2], null));
+        row = Db.Query("SELECT o.status, o.reportlink, c.Value FROM OilReports o JOIN ComponentTechnicalData c ON c.Component_id = o.Component_id WHERE o.id = @p0", bySample).Rows[0];
+        Assert.Equal("Checked|report6000.pdf|6000", row["status"] + "|" + row["reportlink"] + "|" + row["Value"]);
     }
 
     [Fact]

@@ -8,8 +8,8 @@ namespace  DataAccess
 {
     /// <summary>
     /// Thin wrapper over SqlClient. Each call opens its own connection; on a SqlException the
-    /// message goes to the console and a null result (or nothing) comes back, so callers must check
-    /// for null.
+    /// message goes to the console and a null result comes back, so callers must check for null;
+    /// RunCommand passes the SqlException on.
     /// </summary>
     public class CreateConnection
     {
@@ -77,6 +77,11 @@ namespace  DataAccess
                 // list, propagates to the caller.
                 return null;
             }
+            finally
+            {
+                da.Dispose();
+                sqlCon.Dispose();
+            }
 
 
         }
@@ -106,6 +111,10 @@ namespace  DataAccess
                 System.Console.Write("Err msg:" + sqlEx.Message);
                 return null;
             }
+            finally
+            {
+                sqlCon.Dispose();
+            }
 
 
 
@@ -130,8 +139,6 @@ namespace  DataAccess
                 DataTable dt = new DataTable();
                 // *** Fill DataTable
                 dataAdp.Fill(dt);
-                // The connection is disposed only on success; on a SqlException it is left for the
-                // garbage collector.
                 cmd.Dispose();
                 sqlCon.Dispose();
                 return dt;
@@ -140,6 +147,10 @@ namespace  DataAccess
             {
                 System.Console.Write("Err msg:" + sqlEx.Message);
                 return null;
+            }
+            finally
+            {
+                sqlCon.Dispose();
             }
         }
         // *** RunCommand ***
@@ -167,9 +178,12 @@ namespace  DataAccess
             }
             catch (SqlException sqlEx)
             {
-                // Errors are swallowed, so the caller cannot tell a failed command from a
-                // successful one.
                 System.Console.Write("Err msg:" + sqlEx.Message);
+                throw;
+            }
+            finally
+            {
+                sqlCn.Dispose();
             }
 
         }

@@ -64,7 +64,7 @@ namespace OpenPop.Mime
         public Message(MimeKit.MimeMessage message)
         {
             this.message = message;
-            Headers = new Header.MessageHeader(message.Headers[MimeKit.HeaderId.Date]);
+            Headers = new Header.MessageHeader(message.Headers[MimeKit.HeaderId.Date], message.MessageId);
         }
 
         public Header.MessageHeader Headers { get; private set; }
@@ -80,12 +80,16 @@ namespace OpenPop.Mime.Header
 {
     public class MessageHeader
     {
-        public MessageHeader(string date)
+        public MessageHeader(string date, string messageId)
         {
             Date = date;
+            MessageId = messageId;
         }
 
         // the Date header as the mail gives it.
         public string Date { get; private set; }
+
+        // the Message-ID header without its angle brackets; null when the mail has none.
+        public string MessageId { get; private set; }
     }
 }

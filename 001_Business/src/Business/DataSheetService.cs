@@ -12,7 +12,7 @@ namespace Business
         public void updateDataByID(DataTable components)
         {
             CreateConnection cn = new CreateConnection();
-            String cmd = "";
+            String cmd = "begin transaction;";
             foreach (DataRow dr in components.Rows)
             {
                 String component_id = SqlText.Number(dr["component_id"].ToString());
@@ -46,7 +46,7 @@ namespace Business
                 else
                     component_ids = component_ids + "," + t;
             }
-            component_ids = component_ids + ")";
+            component_ids = component_ids + (first ? "NULL)" : ")");
 
             string cmd = "";
 

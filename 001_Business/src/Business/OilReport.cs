@@ -110,7 +110,7 @@ namespace Business
                                 string refreshID = dr["id"].ToString();
                                 string oldUIN = dr["Value"].ToString();
                                 double UINtemp;
-                                if(Double.TryParse(oldUIN.Trim(), out UINtemp))
+                                if(!String.IsNullOrEmpty(uin) && Double.TryParse(oldUIN.Trim(), out UINtemp))
                                 {
                                     string UINupcmd = "Update ComponentTechnicalData set Value='" + SqlQuote(uin) + "' WHERE (Attribute='UIN' or Attribute='uin') and Component_id IN (SELECT Component_id FROM OilReports WHERE id='" + refreshID + "')";
                                     CreateConnection UINup = new CreateConnection();
@@ -174,27 +174,28 @@ namespace Business
                     int port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["Pop3Port"]);
 
                     string hostname = System.Configuration.ConfigurationManager.AppSettings["Pop3Host"];
-                    client.Connect(hostname, port, false);
                     string username = System.Configuration.ConfigurationManager.AppSettings["Pop3User"];
                     string password = System.Configuration.ConfigurationManager.AppSettings["Pop3Password"];
 
-                    client.Authenticate(username, password, AuthenticationMethod.Auto);
                     List<Message> allMessages = FetchAllMessages(hostname, port, false, username, password); ;
+                    client.Connect(hostname, port, false);
+                    client.Authenticate(username, password, AuthenticationMethod.Auto);
 
-                    //Save the mail files to the Mails folder, at most 10 mails each time.
+                    //Save the new mail files to the Mails folder, at most 10 mails each time.
                     int count = int.Parse("10");
                     if (allMessages.Count < count) count = allMessages.Count;
 
-                    for (int i = 0; i < count; i++)
+                    for (int i = 0; i < allMessages.Count && count > 0; i++)
                     {
 
                         Message message = allMessages[i];
 
-                        string msgname = dirTemp + message.Headers.Date + ".eml";
+                        string msgname = dirTemp + GetFilename(message.Headers.MessageId ?? message.Headers.Date) + ".eml";
                         System.IO.FileInfo fi = new System.IO.FileInfo(msgname);
                         if (!System.IO.File.Exists(msgname))
                         {
                             message.Save(fi);
+                            count--;
                         }
                     }
                 }
@@ -256,6 +257,8 @@ namespace Business
                 string result = "";
                 
                 int frompoint = bodyText.IndexOf("Compartment UIN:");
+                if (frompoint == -1)
+                    return result;
 
                 try {
                     string tempResult = bodyText.Substring(frompoint + 16, 30);

@@ -28,7 +28,7 @@ namespace Business
                 else
                     machineIds = machineIds + "," + machineid;
             }
-            machineIds = machineIds + ")";
+            machineIds = machineIds + (first ? "(NULL)" : ")");
 
             first = true;
             foreach (DataRow dr in Status.Rows)
@@ -44,9 +44,9 @@ namespace Business
                     statusIds = statusIds + "," + status;
                 }
             }
-            statusIds = statusIds + ")";
+            statusIds = statusIds + (first ? "(NULL)" : ")");
 
-            cmd = " SELECT        o.reportlink, o.status, c.componentName, c.component_id, m.site_id FROM       OilReports AS o INNER JOIN Components AS c ON o.Component_id = c.component_id INNER JOIN Machines AS m ON c.machine_id = m.machine_id WHERE     (m.machine_id IN " + machineIds + ") AND (o.status IN " + statusIds + ") AND (convert(date,o.tested_date,103) = CONVERT(date, '" + date + "', 103))";
+            cmd = " SELECT        o.reportlink, o.status, c.componentName, c.component_id, m.site_id FROM       OilReports AS o INNER JOIN Components AS c ON o.Component_id = c.component_id INNER JOIN Machines AS m ON c.machine_id = m.machine_id WHERE     (m.machine_id IN " + machineIds + ") AND (o.status IN  (SELECT        statusName AS sn   FROM            OilStatus WHERE        (status_id IN  " + statusIds + "))) AND (convert(date,o.tested_date,103) = CONVERT(date, '" + date.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "', 103))";
             dt = cn.CreateDataTable(cmd);
             return dt;
 
@@ -82,7 +82,7 @@ namespace Business
                 else
                     siteIds = siteIds + "," + siteid;
             }
-            siteIds = siteIds + ")";
+            siteIds = siteIds + (first ? "(NULL)" : ")");
 
             first = true;
             foreach (DataRow dr in Status.Rows)
@@ -98,7 +98,7 @@ namespace Business
                     statusIds = statusIds + "," + status;
                 }
             }
-            statusIds = statusIds + ")";
+            statusIds = statusIds + (first ? "(NULL)" : ")");
 
             cmd = " SELECT        o.reportlink, o.status, c.componentName, c.component_id, m.site_id,m.machineName FROM       OilReports AS o INNER JOIN Components AS c ON o.Component_id = c.component_id INNER JOIN Machines AS m ON c.machine_id = m.machine_id WHERE     (m.site_id IN " + siteIds + ") AND (o.status IN  (SELECT        statusName AS sn   FROM            OilStatus WHERE        (status_id IN  " + statusIds + "))) AND (convert(varchar(10),o.tested_date,3) = '" + SqlText.Quote(date) + "')";
             dt = cn.CreateDataTable(cmd);

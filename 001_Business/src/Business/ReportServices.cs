@@ -122,7 +122,7 @@ namespace Business
                 else
                     machinestr = machinestr + "," + mid;
             }
-            machinestr += ")";
+            machinestr += firstone ? "(NULL)" : ")";
             firstone = true;
              foreach(DataRow s in Status.Rows){
                  string sid = s["status_id"].ToString();
@@ -137,7 +137,7 @@ namespace Business
                 }
                 
             }
-             statusstr += ")";
+             statusstr += firstone ? "(NULL)" : ")";
             sqlstr = "SELECT  ci.component_id, f.faultName, ci.componentName, ci.comments, FaultRecommendation.status_id,ci.machine_id  FROM    FaultsCondition AS f INNER JOIN FaultRecommendation ON f.fault_id = FaultRecommendation.fault_id CROSS JOIN \t(SELECT DISTINCT c.component_id, c.componentName, c.machine_id, s.comments  \t FROM            FaultRecommendation AS r CROSS JOIN   \t\t         Components AS c INNER JOIN        \t\t\t ComponentStatus AS s ON c.component_id = s.component_id   \t WHERE        ((convert(varchar(10),s.dateRecorded,3) = '"+date
                 +"') \t\t\tAND (c.machine_id IN "+machinestr 
                 +") \t\t\tAND (r.status_id IN "+statusstr
@@ -178,7 +178,7 @@ namespace Business
                 else
                     machinestr = machinestr + "," + mid;
             }
-            machinestr += ")";
+            machinestr += firstone ? "(NULL)" : ")";
             firstone = true;
             foreach (DataRow s in Status.Rows)
             {
@@ -194,7 +194,7 @@ namespace Business
                 }
 
             }
-            statusstr += ")";
+            statusstr += firstone ? "(NULL)" : ")";
             sqlstr = "SELECT  ci.component_id, f.faultName, ci.componentName, ci.comments, FaultRecommendation.status_id,ci.machine_id  FROM    FaultsCondition AS f INNER JOIN FaultRecommendation ON f.fault_id = FaultRecommendation.fault_id CROSS JOIN \t(SELECT DISTINCT c.component_id, c.componentName, c.machine_id, s.comments  \t FROM            FaultRecommendation AS r CROSS JOIN   \t\t         Components AS c INNER JOIN        \t\t\t ComponentStatus AS s ON c.component_id = s.component_id   \t WHERE        ((convert(varchar(10),s.dateRecorded,103) = '" + date
                 + "') \t\t\tAND (c.machine_id IN " + machinestr
                 + ") \t\t\tAND (r.status_id IN " + statusstr
@@ -217,6 +217,7 @@ namespace Business
         {
             DataAccess.CreateConnection cn = new DataAccess.CreateConnection();
             System.Data.DataTable result = new System.Data.DataTable();
+            string dateText = date.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             string sqlstr = "";
             string machinestr = "";
             string statusstr = "";
@@ -234,7 +235,7 @@ namespace Business
                     machinestr = machinestr + "," + mid;
             }
 			
-            machinestr += ")";
+            machinestr += firstone ? "(NULL)" : ")";
             firstone = true;
              foreach(DataRow s in Status.Rows){
                  string sid = s["status_id"].ToString();
@@ -250,20 +251,20 @@ namespace Business
                 
             }
             
-             statusstr += ")";
+             statusstr += firstone ? "(NULL)" : ")";
 			
-            sqlstr = "SELECT  ci.component_id, f.faultName, ci.componentName, ci.comments, FaultRecommendation.status_id,ci.machine_id  FROM    FaultsCondition AS f INNER JOIN FaultRecommendation ON f.fault_id = FaultRecommendation.fault_id CROSS JOIN \t(SELECT DISTINCT c.component_id, c.componentName, c.machine_id, s.comments  \t FROM            FaultRecommendation AS r CROSS JOIN   \t\t         Components AS c INNER JOIN        \t\t\t ComponentStatus AS s ON c.component_id = s.component_id   \t WHERE        ((convert(date,s.dateRecorded,103) = CONVERT(date,'" + date
+            sqlstr = "SELECT  ci.component_id, f.faultName, ci.componentName, ci.comments, FaultRecommendation.status_id,ci.machine_id  FROM    FaultsCondition AS f INNER JOIN FaultRecommendation ON f.fault_id = FaultRecommendation.fault_id CROSS JOIN \t(SELECT DISTINCT c.component_id, c.componentName, c.machine_id, s.comments  \t FROM            FaultRecommendation AS r CROSS JOIN   \t\t         Components AS c INNER JOIN        \t\t\t ComponentStatus AS s ON c.component_id = s.component_id   \t WHERE        ((convert(date,s.dateRecorded,103) = CONVERT(date,'" + dateText
                 + "', 103))\t\t\tAND (c.machine_id IN " + machinestr
                 + ") \t\t\tAND (r.status_id IN " + statusstr
-                + ") \t\t\tAND (s.recommendID_1 = r.recommend_id)) \t\tOR  ((convert(date,s.dateRecorded,103) = CONVERT(date, '" + date
+                + ") \t\t\tAND (s.recommendID_1 = r.recommend_id)) \t\tOR  ((convert(date,s.dateRecorded,103) = CONVERT(date, '" + dateText
                 + "', 103)) \t\t\tAND (c.machine_id IN " + machinestr
                 + ")\t\t\tAND (r.status_id IN " + statusstr
-                + ") \t\t\tAND (s.recommendID_2 = r.recommend_id) ) \t\tOR ( (convert(date,s.dateRecorded,103) = CONVERT(date, '" + date
+                + ") \t\t\tAND (s.recommendID_2 = r.recommend_id) ) \t\tOR ( (convert(date,s.dateRecorded,103) = CONVERT(date, '" + dateText
                 + "', 103)) \t\t\tAND (c.machine_id IN " + machinestr
                 + ")\t\t\tAND (r.status_id IN " + statusstr
-                + ")\t\t\tAND (s.recommendID_3 = r.recommend_id))) AS ci \tINNER JOIN ComponentStatus ON ci.component_id = ComponentStatus.component_id  WHERE        ((convert(date,ComponentStatus.dateRecorded,103) = CONVERT(date, '" + date
-                + "', 103))\t\tAND (ComponentStatus.recommendID_1 = FaultRecommendation.recommend_id) ) \tOR ( (convert(date,ComponentStatus.dateRecorded,103) = CONVERT(date, '" + date
-                + "', 103))\t\tAND (ComponentStatus.recommendID_2 = FaultRecommendation.recommend_id) ) \tOR ((convert(date,ComponentStatus.dateRecorded,103) = CONVERT(date, '" + date
+                + ")\t\t\tAND (s.recommendID_3 = r.recommend_id))) AS ci \tINNER JOIN ComponentStatus ON ci.component_id = ComponentStatus.component_id  WHERE        ((convert(date,ComponentStatus.dateRecorded,103) = CONVERT(date, '" + dateText
+                + "', 103))\t\tAND (ComponentStatus.recommendID_1 = FaultRecommendation.recommend_id) ) \tOR ( (convert(date,ComponentStatus.dateRecorded,103) = CONVERT(date, '" + dateText
+                + "', 103))\t\tAND (ComponentStatus.recommendID_2 = FaultRecommendation.recommend_id) ) \tOR ((convert(date,ComponentStatus.dateRecorded,103) = CONVERT(date, '" + dateText
                 + "', 103)) \t\tAND (ComponentStatus.recommendID_3 = FaultRecommendation.recommend_id))";
 				
             
@@ -317,6 +318,8 @@ namespace Business
                 i++;
             }
            
+            if (i == 0)
+                sqlstr += " 1=0";
             sqlstr += ") ;";
             
             result = cn.CreateDataTable(sqlstr);

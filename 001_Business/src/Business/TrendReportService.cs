@@ -86,7 +86,7 @@ namespace Business
 
                 Query1 = Query1
                       + "INSERT INTO MachineMatrix(date_recorded, machine_id, matrix_no)"
-                      + "VALUES (CONVERT(date, '" + SqlText(x1) + "', 103), " + machine_id + ", '" + SqlText(y) + "');";
+                      + "SELECT CONVERT(date, '" + SqlText(x1) + "', 103), " + machine_id + ", '" + SqlText(y) + "' WHERE NOT EXISTS (SELECT * FROM MachineMatrix where machine_id=" + machine_id + " and convert(varchar(10),date_recorded,3) = '" + SqlText(x) + "');";
 
                 Query = Query
                    + "UPDATE MachineMatrix SET matrix_no ='" + SqlText(y) + "'  where machine_id=" + machine_id + " and convert(varchar(10),date_recorded,3) = '" + SqlText(x) + "' ;";

@@ -79,7 +79,7 @@ namespace Business
                             string newpswstr = encrypt.EncryptString(newpsw);
 
                             //update the password in database
-                            string updatecommand = "update Users set password='" + newpswstr + "'where username='" + SqlQuote(username) + "'";
+                            string updatecommand = "update Users set password='" + newpswstr + "'where username='" + SqlQuote(username.Trim()) + "'";
                             CreateConnection cnn2 = new CreateConnection();
                             //Write the command into SQL.
                             cnn2.CreateDataTable(updatecommand);
